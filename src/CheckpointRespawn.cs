@@ -1,5 +1,5 @@
 /*
- * On player contact, stores the position of the static checkPoint, which every instance shares, in
+ * On player contact, stores the position of this instance's checkPoint in
  * PlayerManager.lastCheckPointPos.
  */
 using UnityEngine;
@@ -7,7 +7,7 @@ using UnityEngine;
 public class CheckpointRespawn : MonoBehaviour
 {
     public bool isTouched;
-    public static GameObject checkPoint;
+    public GameObject checkPoint;
 
     void OnTriggerEnter(Collider collision)
     {

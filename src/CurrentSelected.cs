@@ -24,7 +24,8 @@ public class CurrentSelected : MonoBehaviour
     }
 
     /// <summary>
-    /// Throws until Pressed has set lastPressed at least once.
+    /// Throws while lastPressed is unset; the scene sets it to the first slot's button until Pressed
+    /// replaces it.
     /// </summary>
     void Update() //not interactable while options is open
     {

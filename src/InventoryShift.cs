@@ -9,6 +9,11 @@ public class InventoryShift : MonoBehaviour
 
     public GameObject firstInventorySlot;
 
+    private void Update()
+    {
+        getFirstInventorySlot();
+    }
+
     public GameObject getFirstInventorySlot()
     {     
         for (int i = 0; i <= 8; i++)

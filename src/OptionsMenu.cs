@@ -20,9 +20,8 @@ public class OptionsMenu : MonoBehaviour
     {
         if (GameObject.FindGameObjectWithTag("Equipt") == null && GameObject.FindGameObjectWithTag("Equipping") == null)
         {
-            // Assumes the slot's item model is the first child of the parent's first child;
-            // reordering the hierarchy retags the wrong object.
-            gameObject.transform.parent.GetChild(0).GetChild(0).tag = "Equipping";
+            // The item of the slot whose button opened this menu.
+            mainCanvas.GetComponent<CurrentSelected>().lastPressed.GetComponentInParent<ItemSlot>().child.tag = "Equipping";
             EventSystem.current.SetSelectedGameObject(unequiptButton.gameObject, new BaseEventData(EventSystem.current));
         }
     }
@@ -42,9 +41,10 @@ public class OptionsMenu : MonoBehaviour
         {
             equipButton.interactable = true;
         }
-        // Swaps to the unequip button but never swaps back here; whatever clears the tag must
-        // restore the equip button.
-        if (gameObject.transform.parent.GetChild(0).GetChild(0).tag == "Equipt" || gameObject.transform.parent.GetChild(0).GetChild(0).tag == "Equipping")
+        // Swaps to the unequip button but never swaps back here; UnequipIten, which clears the tag,
+        // restores the equip button.
+        GameObject item = mainCanvas.GetComponent<CurrentSelected>().lastPressed.GetComponentInParent<ItemSlot>().child;
+        if (item.tag == "Equipt" || item.tag == "Equipping")
         {
             equipButton.gameObject.SetActive(false);
             unequiptButton.gameObject.SetActive(true);

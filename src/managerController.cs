@@ -165,6 +165,11 @@ public class managerController : MonoBehaviour
                 }
 
             }
+            //Tired or banned from sprinting: the sprint ends
+            else
+            {
+                isSprinting = false;
+            }
 
             //When sprint is true, movespeed becomes the sprint speed
             if (isSprinting == true)
