@@ -24,7 +24,7 @@ public class CurrentSelected : MonoBehaviour
     }
 
     /// <summary>
-    /// Throws while lastPressed is unset; the scene sets it to the first slot's button until Pressed
+    /// Throws while lastPressed is unset; the scene sets it to the first slot's button, and Pressed
     /// replaces it.
     /// </summary>
     void Update() //not interactable while options is open

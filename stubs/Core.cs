@@ -41,8 +41,7 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None, Backspace, Tab, Return, Escape, Space, LeftShift, RightShift, LeftControl,
-        UpArrow, DownArrow, LeftArrow, RightArrow,
+        None, Escape, Space, Return, LeftShift,
         Alpha0, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
         Keypad0, Keypad1, Keypad2, Keypad3, Keypad4, Keypad5, Keypad6, Keypad7, Keypad8, Keypad9,
         A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z
@@ -75,7 +74,7 @@ namespace UnityEngine
 
     public static class LayerMask
     {
-        public static int NameToLayer(string layerName) => layerName == "UI" ? 5 : layerName == "Default" ? 0 : -1;
+        public static int NameToLayer(string layerName) => layerName == "UI" ? 5 : -1;
     }
 
     [AttributeUsage(AttributeTargets.Field)]

@@ -85,13 +85,12 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public int buildIndex;
-        public string name;
     }
 
     public static class SceneManager
     {
         public static Scene GetActiveScene() =>
-            new Scene { buildIndex = Engine.activeScene, name = Engine.scenes[Engine.activeScene].name };
+            new Scene { buildIndex = Engine.activeScene };
 
         public static void LoadScene(int sceneBuildIndex)
         {

@@ -11,7 +11,7 @@ public class EndingTests : Play
     {
         Run("wait 5.1");
         foreach (var item in withKnife ? new[] { "Knife", "Screwdriver", "Gear", "Handle" } : new[] { "Screwdriver", "Gear", "Handle" })
-            Run($"enter {item}", "key E", "click Yes", $"exit {item}");
+            PickUp(item);
         Run("key I");
         for (int box = 1; box <= 3; box++)
             Run($"enter Motorbox {box}", $"click Slot {box + (withKnife ? 1 : 0)} Button", "click Use", "click Back");
@@ -54,7 +54,9 @@ public class EndingTests : Play
     [Fact]
     public void OnlyTheRightItemCountsAndTheEndingStaysShutUntilAllThreeAre()
     {
-        Run("wait 5.1", "enter Knife", "key E", "click Yes", "enter Screwdriver", "key E", "click Yes");
+        Run("wait 5.1");
+        PickUp("Knife");
+        PickUp("Screwdriver");
         Run("key I", "enter Motorbox 1", "click Slot 1 Button", "click Use", "click Back");
         Assert.True(Active("Not Allowed"));
         Assert.Equal(0, Get<DoorsState>("Door Manager").motorCount);

@@ -8,8 +8,6 @@ public class InventoryTests : Play
 {
     public InventoryTests() => Run("load Main_Scene_1", "wait 10.2");
 
-    static void PickUp(string item) => Run($"enter {item}", "key E", "click Yes", $"exit {item}");
-
     static Transform Display => Find("Pick Up Manager").transform;
 
     static MeshRenderer Mesh(string item) => Find(item).transform.GetChild(0).GetComponent<MeshRenderer>();

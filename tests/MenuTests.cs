@@ -27,6 +27,9 @@ public abstract class Play : IDisposable
         foreach (var command in commands) Program.Run(command);
     }
 
+    // In an item's trigger, E picks it up, Yes keeps it, and the player walks on.
+    protected static void PickUp(string item) => Run($"enter {item}", "key E", "click Yes", $"exit {item}");
+
     protected static GameObject Find(string name) => Host.Find(name);
     protected static T Get<T>(string name) => Host.Find(name).GetComponent<T>();
     protected static bool Active(string name) => Host.Find(name).activeInHierarchy;

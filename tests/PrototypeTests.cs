@@ -23,7 +23,8 @@ public class PrototypeTests : Play
     [Fact]
     public void YesMovesTheHeldItemIntoTheFirstEmptySlot()
     {
-        Run("enter Rock", "key E", "click Yes", "exit Rock", "enter Knife", "key E", "click Yes");
+        PickUp("Rock");
+        PickUp("Knife");
         Assert.Equal(("Full", "Rock"), (Find("Slot 1").tag, Find("Slot 1").transform.GetChild(0).tag));
         Assert.Equal(("Full", "Knife"), (Find("Slot 2").tag, Find("Slot 2").transform.GetChild(0).tag));
         Assert.Equal("(50, 50, 50)", Find("Slot 2").transform.GetChild(0).localScale.ToString());
