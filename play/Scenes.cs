@@ -43,10 +43,10 @@ public static partial class Scenes
         return component;
     }
 
-    static GameObject Trigger(string name, GameObject parent = null, string tag = null, bool active = true, Vector3 at = default)
+    static GameObject Trigger(string name, GameObject parent = null, string tag = null, Vector3 at = default)
     {
-        var g = Obj(name, parent, tag, active, at);
-        Add<BoxCollider>(g, ("isTrigger", true));
+        var g = Obj(name, parent, tag, at: at);
+        g.AddComponent<BoxCollider>();
         return g;
     }
 

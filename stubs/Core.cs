@@ -97,7 +97,6 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled = true;
-        public bool isTrigger;
         internal override string State() => $" enabled={Host.Format(enabled)}";
     }
 
