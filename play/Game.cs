@@ -129,10 +129,10 @@ public static partial class Scenes
         return player;
     }
 
-    // A door or motor box: DoorOutput switches on "<name> Open" once its tag is open.
-    static void Door(string name, string key, GameObject parent, string tag = null, float x = 0)
+    // A door or motor box: DoorOutput switches on opens, by default "<name> Open", once its tag is open.
+    static void Door(string name, string key, GameObject parent, string tag = null, float x = 0, GameObject opens = null)
     {
-        var opens = Obj(name + " Open", parent, active: false, at: new Vector3(x, 0, 20));
+        opens ??= Obj(name + " Open", parent, active: false, at: new Vector3(x, 0, 20));
         Add<DoorOutput>(Trigger(name, parent, tag ?? name, at: new Vector3(x, 0, 20)), ("doorKey", key), ("opens", opens));
     }
 
@@ -200,7 +200,7 @@ public static partial class Scenes
         Obj("Old Photo Mesh", interactable).AddComponent<MeshRenderer>();
         var doors = Obj("Doors");
         Door("Door 103", "Key103", doors, x: 0);
-        Door("Storeroom Door", "StoreRoomKey", doors, x: 10);
+        Door("Storeroom Door", "StoreRoomKey", doors, x: 10, opens: storeroomTeleport);
         Door("Cottage Door", "CottageKey", doors, x: 20);
         Door("Shed Door", "Crowbar", doors, x: 30);
         Door("Door 15", "", doors, x: 40);

@@ -11,7 +11,9 @@ public static class Program
         Scenes.Register();
         Host.Load("Main Menu");
         string line;
-        while (!Host.Quitting && (line = Console.ReadLine()) != null) Run(line);
+        while (!Host.Quitting && (line = Console.ReadLine()) != null)
+            try { Run(line); }
+            catch (FormatException e) { Host.Out.WriteLine(e.Message); }
     }
 
     public static void Run(string line)

@@ -22,12 +22,12 @@ public class OutsideStorageCol : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // This runs every frame while the activator stays inactive, so from then on the player is
-        // forced back to active.
-        if (!cutsceneActivatorCS3.activeInHierarchy)
+        // Runs once, when the activator first goes inactive, so later cutscenes can hide the player.
+        if (!hasRun && !cutsceneActivatorCS3.activeInHierarchy)
         {
             cS5PlayAct.SetActive(false);
             player.SetActive(true);
+            hasRun = true;
         }
     }
 

@@ -67,7 +67,7 @@ public class managerController : MonoBehaviour
 
 
         //If player is moving forward, backwards or left and right, then change walking animation according to this conditions
-        if (inputZ > 0 || inputX > 0 || inputX < 0)
+        if (inputZ > 0 || inputZ < 0 || inputX > 0 || inputX < 0)
         {
             // These checks read moveSpeed before this frame's state logic below resets it, so the
             // animation follows the speed chosen on the previous frame.
@@ -194,7 +194,7 @@ public class managerController : MonoBehaviour
 
             }
             //If stamina is maxed, allow sprinting again
-            if (staminaManagerScript.stamina == staminaManagerScript.maxStamina)
+            if (staminaManagerScript.stamina >= staminaManagerScript.maxStamina)
             {
                 //Allow player to sprint
                 allowSprint = true;

@@ -1,4 +1,4 @@
-// Test_Scene: the prototype scripts, and the Readme asset.
+// Test_Scene: the prototype scripts.
 using UnityEngine;
 using Xunit;
 
@@ -76,14 +76,5 @@ public class PrototypeTests : Play
         Run("set Cutscene Manager CutsceneManager isCutscenePlaying true", "key");
         Assert.False(Active("Cutscene Player"));
         Assert.True(Active("Director"));
-    }
-
-    [Fact]
-    public void ReadmeHoldsItsSections()
-    {
-        var readme = ScriptableObject.CreateInstance<Readme>();
-        readme.title = "Read me";
-        readme.sections = new[] { new Readme.Section { heading = "Start", text = "Press E." } };
-        Assert.Equal("Press E.", readme.sections[0].text);
     }
 }

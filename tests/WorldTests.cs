@@ -43,6 +43,7 @@ public class WorldTests : Play
         Assert.Equal(0.9f, Get<RectTransform>("Stamina Bar").anchorMax.x, 3);
         Run("hold S 0.1");
         Assert.Equal(18, control.moveSpeed);
+        Assert.True(Get<Animator>("Player Model").GetBool("isWalk"));
         Assert.False(control.allowSprint);
         Run("key Q", "hold W 0.1");
         Assert.Equal(15, control.moveSpeed);
@@ -71,6 +72,8 @@ public class WorldTests : Play
         Run("wait 4.1");
         Assert.Equal(2000, stamina.stamina);
         Assert.True(control.allowSprint);
+        Run("key S", "wait 1", "hold W LeftShift 1");
+        Assert.Equal(40, control.moveSpeed);
     }
 
     [Fact]
@@ -154,8 +157,9 @@ public class WorldTests : Play
         Run("wait 5.1");
         Assert.False(Active("CS5"));
         Assert.True(Active("Player"));
-        Run("enter CS3 Trigger");
+        Run("enter CS3 Trigger", "key");
         Assert.True(Active("CS3"));
+        Assert.False(Active("Player"));
         Run("wait 5.1");
         Assert.Equal(2, Host.SceneIndex);
     }
@@ -184,12 +188,16 @@ public class WorldTests : Play
     }
 
     [Fact]
-    public void StoreroomTeleportOpensWithThePuzzleFlag()
+    public void StoreroomTeleportOpensWithThePuzzleFlagOrTheStoreroomKey()
     {
+        StartGame();
+        Run("set Puzzle Manager PuzzleManager usesStoreroomKey true", "key");
+        Assert.True(Active("Storeroom Teleport"));
         StartGame();
         Run("key");
         Assert.False(Active("Storeroom Teleport"));
-        Run("set Puzzle Manager PuzzleManager usesStoreroomKey true", "key", "enter Pos45", "key E", "wait 2");
+        PickUp("StoreRoomKey");
+        Run("enter Storeroom Door", "key I", "click Slot 1 Button", "click Use", "key", "enter Pos45", "key E", "wait 2");
         Assert.Equal(Position("Pos46"), Position("Player"));
     }
 }
