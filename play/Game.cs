@@ -60,7 +60,7 @@ public static partial class Scenes
         canvas.AddComponent<Canvas>();
         canvas.AddComponent<WhereIsKnife>();
         Add<AudioSource>(canvas, ("clip", new AudioClip("Door Unlock")));
-        var selected = Add<CurrentSelected>(canvas, ("lastPressed", slotButtons[0]), ("optionsMenu", options));
+        var selected = Add<CurrentSelected>(canvas, ("optionsMenu", options));
         Add<FirstSelected>(canvas, ("firstItemSlot", slotButtons[0]), ("inventory", inventory), ("firstDialogue", yes),
             ("dialogue", dialogue), ("firstOption", equip), ("optionsMenu", options), ("icon", icon));
         var videoPlayer = Add<VideoPlayer>(video, ("clip", new VideoClip("Death", 3)));

@@ -15,6 +15,12 @@ public class AddToInventoryReworked : MonoBehaviour
 
     public void AddInventory()
     {
+        // With every slot full the pickup is refused as No refuses it, and the world object stays.
+        if (!System.Array.Exists(itemSlots, slot => slot.tag == "Empty"))
+        {
+            No();
+            return;
+        }
         // The world object is hidden and retagged "... Dropped" rather than destroyed, so
         // equipping can later restore it.
         itemPickUpManager.GetComponent<PickUpItemsReworked>().collisionObject.transform.GetChild(0).GetComponent<MeshRenderer>().enabled = false;
@@ -32,8 +38,7 @@ public class AddToInventoryReworked : MonoBehaviour
         }
 
 
-        // Nine slots are assumed; itemSlots needs at least nine entries. With every slot full the
-        // item stays in the pickup display.
+        // Nine slots are assumed; itemSlots needs at least nine entries.
         for (int i = 0; i <= 8; i++)
         {
             if (itemSlots[i].tag == "Empty")

@@ -24,11 +24,11 @@ public class CurrentSelected : MonoBehaviour
     }
 
     /// <summary>
-    /// Throws while lastPressed is unset; the scene sets it to the first slot's button, and Pressed
-    /// replaces it.
+    /// Does nothing until Pressed has set lastPressed.
     /// </summary>
     void Update() //not interactable while options is open
     {
+        if (lastPressed == null) return;
         if (optionsMenu.activeInHierarchy)
         {
             lastPressed.GetComponent<Button>().interactable = false;

@@ -1,8 +1,8 @@
 /*
  * Each frame gives EventSystem focus to the first element of whichever menu has just opened, and
  * shows icon only while the inventory is open. A count of 1 means that menu has not received focus
- * since it opened. Selecting sets the count to 0, and while another menu is open the counts of the
- * other menus go back to 1.
+ * since it opened. Selecting sets the count to 0, and while another menu or none is open the counts
+ * of the other menus go back to 1.
  */
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -58,6 +58,13 @@ public class FirstSelected : MonoBehaviour
             }
             inventoryCount = 1;
             dialogueCount = 1;
+        }
+        //with no menu open, each menu counts as newly opened the next time
+        else
+        {
+            inventoryCount = 1;
+            dialogueCount = 1;
+            optionsCount = 1;
         }
 
         //checks if inventory is open and disables the cursor icon since it works with highlighting and origional old selector

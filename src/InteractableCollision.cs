@@ -29,6 +29,8 @@ public class InteractableCollision : MonoBehaviour
         if (other.gameObject.tag == "Interactable")
         {
             activeTrigger = true;
+            // The copy of an interactable the player has not left yet goes first.
+            Destroy(modelDisplay);
             // The copy is made on entering, before E is pressed, so Display can reparent it
             // straight away.
             modelDisplay = Instantiate(other.gameObject, new Vector3(0, 0, 0), Quaternion.identity);

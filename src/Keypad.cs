@@ -50,6 +50,7 @@ public class Keypad : MonoBehaviour
     public void Clear()
     {
         Ans.text = "";
+        StringAns = "";
         digits = 0;
     }
 
@@ -82,6 +83,7 @@ public class Keypad : MonoBehaviour
     public void KeypadClose()
     {
         Ans.text = "";
+        StringAns = "";
         digits = 0;
         gameObject.SetActive(false);
     }

@@ -1,6 +1,6 @@
 /*
  * Each frame clamps stamina to 0..maxStamina and sets the bar's right anchor to stamina /
- * (maxStamina * barWidth), where barWidth is that anchor's value at Start.
+ * maxStamina * barWidth, where barWidth is that anchor's value at Start.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -33,7 +33,7 @@ public class StaminaManager : MonoBehaviour
 
 		// For example, 1000 of 2000 with barWidth 1 gives 1000 * 0.05 * 1 / 100 = 0.5, a
 		// half-filled bar.
-		float processedVal = ((stamina * (100 / maxStamina) * (1/barWidth))/100);
+		float processedVal = ((stamina * (100 / maxStamina) * barWidth)/100);
 		uiBar.anchorMax = new Vector2(processedVal, uiBar.anchorMax.y);
 	}
 }

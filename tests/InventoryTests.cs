@@ -31,7 +31,7 @@ public class InventoryTests : Play
     }
 
     [Fact]
-    public void NoDiscardsTheCopyATakenItemStaysTakenAndItsColliderGoesOff()
+    public void NoOrAFullInventoryDiscardsTheCopyATakenItemStaysTakenAndItsColliderGoesOff()
     {
         Run("enter Rock", "key E", "click No", "key");
         Assert.Equal(0, Display.childCount);
@@ -41,6 +41,12 @@ public class InventoryTests : Play
         Assert.False(Active("Dialogue"));
         Run("exit Rock");
         Assert.False(Get<BoxCollider>("Rock").enabled);
+        foreach (var item in new[] { "Knife", "Handle", "Remote", "Key103", "StoreRoomKey", "Screwdriver", "Gear", "Crowbar" })
+            PickUp(item);
+        Run("enter CottageKey", "key E", "click Yes", "key");
+        Assert.Equal(0, Display.childCount);
+        Assert.Equal("CottageKey", Find("CottageKey").tag);
+        Assert.True(Mesh("CottageKey").enabled);
     }
 
     [Fact]
@@ -68,9 +74,11 @@ public class InventoryTests : Play
         Run("click Slot 1 Button", "key Escape");
         Assert.False(Active("Options Menu"));
         Assert.True(Active("Inventory"));
-        Run("key Escape", "key");
+        Run("select Slot 2 Button", "key Escape", "key");
         Assert.False(Active("Inventory"));
         Assert.False(Active("Cursor Icon"));
+        Run("key I", "key");
+        Assert.Equal("Slot 1 Button", Selected());
     }
 
     [Fact]

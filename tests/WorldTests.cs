@@ -29,7 +29,9 @@ public class WorldTests : Play
     [Fact]
     public void TankControlsSprintReverseCrouchAndDisabled()
     {
-        StartGame();
+        Run("load Main_Scene_1");
+        Get<RectTransform>("Stamina Bar").anchorMax = new Vector2(0.5f, 1);
+        Run("wait 10.2");
         var player = Find("Player").transform;
         var control = Get<managerController>("Game Manager");
         var enemy = Get<enemyAI>("Enemy");
@@ -40,7 +42,7 @@ public class WorldTests : Play
         Assert.Equal(40, control.moveSpeed);
         Assert.True(Get<Animator>("Player Model").GetBool("isRun"));
         Assert.Equal(1800, Get<StaminaManager>("Game Manager").stamina);
-        Assert.Equal(0.9f, Get<RectTransform>("Stamina Bar").anchorMax.x, 3);
+        Assert.Equal(0.45f, Get<RectTransform>("Stamina Bar").anchorMax.x, 3);
         Run("hold S 0.1");
         Assert.Equal(18, control.moveSpeed);
         Assert.True(Get<Animator>("Player Model").GetBool("isWalk"));
