@@ -22,9 +22,9 @@ public class managerController : MonoBehaviour
     public float normalSpeed;
     private float gravity;
     /// <summary>
-    /// Used as an absolute speed: sprinting moves at 40 units per second against the normal 25.
+    /// Sprinting moves at 40 units per second against the normal 25.
     /// </summary>
-    private float sprintSpeedMulti = 40f;
+    private float sprintSpeed = 40f;
     private bool isSprinting;
     private bool isReversing;
     private float reverseSpeed;
@@ -96,7 +96,7 @@ public class managerController : MonoBehaviour
                 _animator.SetBool("isRun", false);
             }
             //If player is sprinting
-            else if (moveSpeed == sprintSpeedMulti)
+            else if (moveSpeed == sprintSpeed)
             {
                 _animator.SetBool("isWalk", false);
                 _animator.SetBool("isCrouch", false);
@@ -174,7 +174,7 @@ public class managerController : MonoBehaviour
             //When sprint is true, movespeed becomes the sprint speed
             if (isSprinting == true)
             {
-                moveSpeed = sprintSpeedMulti;
+                moveSpeed = sprintSpeed;
             }
             //If we stop sprinting OR stamina is equal or below 0, then back to normal
             if (isSprinting == false || staminaManagerScript.stamina <= 0)
