@@ -23,27 +23,27 @@ public class OptionsNav : MonoBehaviour
 
 
 
-        var vertMigration = equip.navigation;
-        vertMigration.mode = Navigation.Mode.Explicit;
-        vertMigration.selectOnDown = use;
-        equip.navigation = vertMigration;
+        var equipNavigation = equip.navigation;
+        equipNavigation.mode = Navigation.Mode.Explicit;
+        equipNavigation.selectOnDown = use;
+        equip.navigation = equipNavigation;
 
 
         // Use's navigation is copied from equip's, so Use also inherits selectOnDown pointing at
         // itself.
         if (equip.IsActive())
         {
-            var horzMigration = equip.navigation;
-            horzMigration.mode = Navigation.Mode.Explicit;
-            horzMigration.selectOnUp = equip;
-            use.navigation = horzMigration;
+            var useNavigation = equip.navigation;
+            useNavigation.mode = Navigation.Mode.Explicit;
+            useNavigation.selectOnUp = equip;
+            use.navigation = useNavigation;
         } 
         if (!equip.IsActive())
         {
-            var horzMigration = equip.navigation;
-            horzMigration.mode = Navigation.Mode.Explicit;
-            horzMigration.selectOnUp = unequip;
-            use.navigation = horzMigration; 
+            var useNavigation = equip.navigation;
+            useNavigation.mode = Navigation.Mode.Explicit;
+            useNavigation.selectOnUp = unequip;
+            use.navigation = useNavigation; 
         } 
     } 
 }
